@@ -61,6 +61,7 @@ namespace Robot_arm_control
 
             ports = SerialPort.GetPortNames();
 
+            com_port.Items.Clear();
             com_port.Items.AddRange(ports);
 
             try

@@ -34,7 +34,7 @@ namespace Robot_arm_control.Tests
             target.GetType().GetMethod(name, Private).Invoke(target, args);
         }
 
-        public static void Click(this GUI form, string button)
+        public static void Press(this GUI form, string button)
         {
             form.Get<Button>(button).PerformClick();
         }
