@@ -650,6 +650,7 @@ namespace Robot_arm_control
                     btnLoad.Text = "Load";
                     btnClear.Text = "Clear";
                     control_group.Enabled = true;
+                    com_group.Enabled = true;
                     infoBox.ReadOnly = true;
                     programmerMode = false;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,6 +38,31 @@ namespace Robot_arm_control.Tests
         public static void Press(this GUI form, string button)
         {
             form.Get<Button>(button).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the next file dialog the form shows: the file name and OK, or Cancel where the
+        /// name is null.
+        /// </summary>
+        public static void AnswerDialog(this GUI form, string fileName)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                if (dialog == null) return;
+                timer.Dispose();
+                if (fileName == null)
+                {
+                    dialog.CancelButton.PerformClick();
+                    return;
+                }
+                dialog.Controls.OfType<ComboBox>()
+                    .First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown)
+                    .Text = fileName;
+                dialog.AcceptButton.PerformClick();
+            };
+            timer.Start();
         }
 
         public static string Terminal(this GUI form)
