@@ -81,7 +81,9 @@ namespace Robot_arm_control
 
             btnProgram.Text = "Program";
             btnLoad.Text = "Load";
+            btnClear.Text = "Clear";
             control_group.Enabled = true;
+            com_group.Enabled = true;
             com_port.Enabled = true;
             programmerMode = false;
         }
@@ -114,12 +116,21 @@ namespace Robot_arm_control
                 // The typed values also move the sliders, and the arm then steps there gradually
                 // instead of jumping.
                 int[] p = new int[6];
-                p[0] = ser0.Value = int.Parse(ser0_value.Text);
-                p[1] = ser1.Value = int.Parse(ser1_value.Text);
-                p[2] = ser2.Value = int.Parse(ser2_value.Text);
-                p[3] = ser3.Value = int.Parse(ser3_value.Text);
-                p[4] = ser4.Value = int.Parse(ser4_value.Text);
-                p[5] = ser5.Value = int.Parse(ser5_value.Text);
+                try
+                {
+                    p[0] = ser0.Value = int.Parse(ser0_value.Text);
+                    p[1] = ser1.Value = int.Parse(ser1_value.Text);
+                    p[2] = ser2.Value = int.Parse(ser2_value.Text);
+                    p[3] = ser3.Value = int.Parse(ser3_value.Text);
+                    p[4] = ser4.Value = int.Parse(ser4_value.Text);
+                    p[5] = ser5.Value = int.Parse(ser5_value.Text);
+                }
+                catch (Exception)
+                {
+                    // An empty box, a non-number or a value outside the slider's range moves nothing.
+                    updateInfo("Could not read the typed positions.");
+                    return;
+                }
                 System.Threading.Thread.Sleep(5);
 
                 stepMove(p);  
@@ -281,30 +292,51 @@ namespace Robot_arm_control
         {
             try
             {
-                usbDataReceived = usb.ReadExisting();
+                string data = usb.ReadExisting();
                 
-                // DataReceived fires on a serial port thread. The text is kept in a field and
-                // handled on the UI thread.
-                this.Invoke(new EventHandler(get_data_event));//call to get_data_event
+                // DataReceived fires on a serial port thread. The text is handed to the UI thread
+                // without waiting for it, since a port closing there waits for this thread.
+                this.BeginInvoke(new EventHandler(get_data_event), data, EventArgs.Empty);//call to get_data_event
                 
             }
             catch (Exception)
             {
-                updateInfo("Could not receive data.");
+                this.BeginInvoke(new Action<string>(updateInfo), "Could not receive data.");
             }
                         
         }
 
+        /// <summary>
+        /// sender is the text read. It is added to usbDataReceived, which keeps a position reply
+        /// until its end has arrived.
+        /// </summary>
         void get_data_event(object sender, EventArgs e)
         {
+            usbDataReceived += (string)sender;
             if (usbDataReceived.Contains("Update"))
             {
-                // The reply is expected to carry an eight-character prefix and then six
-                // space-separated integers, one per servo, in servo order.
-                string[] arrStr = usbDataReceived.Substring(8).Split(' ');
-                for(int i = 0; i<6; i++)
+                // The reply is "Update: " and then six space-separated integers, one per servo, in
+                // servo order, ended by a newline. Text before the last reply is dropped.
+                int start = usbDataReceived.LastIndexOf("Update");
+                int end = usbDataReceived.IndexOf('\n', start);
+                if (end < 0)
                 {
-                    arm.SetPosition(i, int.Parse(arrStr[i]));
+                    return;
+                }
+                string reply = usbDataReceived.Substring(start, end - start);
+                usbDataReceived = "";
+                try
+                {
+                    string[] arrStr = reply.Substring(8).Split(' ');
+                    for(int i = 0; i<6; i++)
+                    {
+                        arm.SetPosition(i, int.Parse(arrStr[i]));
+                    }
+                }
+                catch (Exception)
+                {
+                    updateInfo("Could not receive data.");
+                    return;
                 }
                 readPositions();
                 updateInfo("Positions received.");
@@ -314,6 +346,7 @@ namespace Robot_arm_control
                 
                 if (!programmerMode) 
                     updateInfo(usbDataReceived);
+                usbDataReceived = "";
                 
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,13 +65,54 @@ namespace Robot_arm_control.Tests
                 AssertPositions(form, 90, 120, 90, 120, 120, 0);
                 Assert.Contains("Positions received.", form.Terminal());
 
-                arm.Say("Update: 300 10 20 30 40 50");
+                arm.Say("Update: 300 10 20 30 40 50\n");
                 StandInArm.Receive(form);
                 AssertPositions(form, 270, 10, 20, 30, 40, 50);
 
-                arm.Say("Servo 3 is hot");
+                arm.Say("Servo 3 is hot\n");
                 StandInArm.Receive(form);
                 Assert.Contains("Servo 3 is hot", form.Terminal());
+
+                arm.Say("Update: 1 2 3");
+                StandInArm.Receive(form);
+                arm.Say(" 4 5 6\n");
+                StandInArm.Receive(form);
+                AssertPositions(form, 1, 2, 3, 4, 5, 6);
+
+                arm.Say("Servo 3 is hot\nUpdate: 7 8 9 10 11 12\n");
+                StandInArm.Receive(form);
+                AssertPositions(form, 7, 8, 9, 10, 11, 12);
+            }
+        }
+
+        [Fact]
+        public void RepliesAreHandedToTheFormWithoutWaitingForIt()
+        {
+            using (StandInArm arm = new StandInArm())
+            using (GUI form = Forms.Open())
+            {
+                StandInArm.Connect(form);
+                StandInArm.Receive(form);
+                SerialPort usb = form.Get<SerialPort>("usb");
+                arm.Say("Update: 1 2 x 4 5 6\n");
+                StandInArm.Until(() => usb.BytesToRead > 0);
+                Thread.Sleep(50);
+
+                // The form's thread does not pump here, as while it closes the port.
+                Thread reader = new Thread(() => StandInArm.Raise(usb));
+                reader.Start();
+                Assert.True(reader.Join(5000));
+                StandInArm.Until(() => form.Terminal().Contains("Could not receive data."));
+
+                form.Press("btnClear");
+                Thread writer = null;
+                form.Get<TextBox>("infoBox").TextChanged += (s, e) => writer = Thread.CurrentThread;
+                usb.Close();
+                reader = new Thread(() => StandInArm.Raise(usb));
+                reader.Start();
+                Assert.True(reader.Join(5000));
+                StandInArm.Until(() => form.Terminal().Contains("Could not receive data."));
+                Assert.Equal(Thread.CurrentThread, writer);
             }
         }
 
@@ -118,6 +160,20 @@ namespace Robot_arm_control.Tests
                 Assert.Equal("100 120 90 120 120 5", arm.Frames.Last());
                 Assert.Equal(10, arm.Frames.Count);
                 Assert.Equal(100, form.Get<TrackBar>("ser0").Value);
+            }
+        }
+
+        [Fact]
+        public void UpdateWithAnUnreadablePositionSaysSo()
+        {
+            using (StandInArm arm = new StandInArm())
+            using (GUI form = Forms.Open())
+            {
+                StandInArm.Connect(form);
+                form.Get<TextBox>("ser3_value").Text = "300";
+                form.Press("btnUpdate");
+                Assert.Contains("Could not read the typed positions.", form.Terminal());
+                Assert.True(form.Get<SerialPort>("usb").IsOpen);
             }
         }
 

@@ -48,11 +48,11 @@ namespace Robot_arm_control.Tests
         }
 
         /// <summary>
-        /// Makes the arm print a line to the port.
+        /// Makes the arm print text to the port.
         /// </summary>
-        public void Say(string line)
+        public void Say(string text)
         {
-            process.StandardInput.WriteLine(line);
+            process.StandardInput.Write(text);
             process.StandardInput.Flush();
         }
 
@@ -87,14 +87,23 @@ namespace Robot_arm_control.Tests
         }
 
         /// <summary>
-        /// Waits for bytes from the arm and raises the port's DataReceived, as .NET does and Mono
-        /// does not.
+        /// Waits for bytes from the arm, raises the port's DataReceived and lets the form handle it.
         /// </summary>
         public static void Receive(GUI form)
         {
             SerialPort usb = form.Get<SerialPort>("usb");
             Until(() => usb.BytesToRead > 0);
             Thread.Sleep(50);
+            Raise(usb);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Raises the port's DataReceived on the calling thread, as .NET does on its own thread when
+        /// bytes arrive and Mono does not.
+        /// </summary>
+        public static void Raise(SerialPort usb)
+        {
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             object args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), flags, null,
                 new object[] { SerialData.Chars }, null);
