@@ -151,6 +151,12 @@ namespace Robot_arm_control.Tests
             using (GUI form = Forms.Open())
             {
                 StandInArm.Connect(form);
+                form.Get<TextBox>("ser3_value").Text = "300";
+                form.Press("btnUpdate");
+                Assert.Contains("Could not read the typed positions.", form.Terminal());
+                Assert.True(form.Get<SerialPort>("usb").IsOpen);
+
+                form.Get<TextBox>("ser3_value").Text = "120";
                 form.Get<TextBox>("ser0_value").Text = "100";
                 form.Get<TextBox>("ser5_value").Text = "5";
                 form.Press("btnUpdate");
@@ -160,20 +166,6 @@ namespace Robot_arm_control.Tests
                 Assert.Equal("100 120 90 120 120 5", arm.Frames.Last());
                 Assert.Equal(10, arm.Frames.Count);
                 Assert.Equal(100, form.Get<TrackBar>("ser0").Value);
-            }
-        }
-
-        [Fact]
-        public void UpdateWithAnUnreadablePositionSaysSo()
-        {
-            using (StandInArm arm = new StandInArm())
-            using (GUI form = Forms.Open())
-            {
-                StandInArm.Connect(form);
-                form.Get<TextBox>("ser3_value").Text = "300";
-                form.Press("btnUpdate");
-                Assert.Contains("Could not read the typed positions.", form.Terminal());
-                Assert.True(form.Get<SerialPort>("usb").IsOpen);
             }
         }
 
