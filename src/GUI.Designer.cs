@@ -560,7 +560,7 @@ namespace Robot_arm_control
             // usb
             // 
             this.usb.BaudRate = 115200;
-            this.usb.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.usb_DataReceived_1);
+            this.usb.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.usb_DataReceived);
             // 
             // label20
             // 

@@ -288,7 +288,7 @@ namespace Robot_arm_control
             }
         }
         
-        private void usb_DataReceived_1(object sender, SerialDataReceivedEventArgs e)
+        private void usb_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             try
             {
