@@ -237,7 +237,7 @@ namespace Robot_arm_control
                     usb.Open();
                     com_port.Enabled = false;
                     btnConnect.Text = "Disconnect";
-                    connect_status.Text = "Connected to " + usb.PortName.ToString();
+                    connect_status.Text = "Connected to " + usb.PortName;
                     lbOverload.Visible = false;
                     if (!programmerMode)
                     {
