@@ -95,8 +95,7 @@ namespace Robot_arm_control.Tests
                 StandInArm.Receive(form);
                 SerialPort usb = form.Get<SerialPort>("usb");
                 arm.Say("Update: 1 2 x 4 5 6\n");
-                StandInArm.Until(() => usb.BytesToRead > 0);
-                Thread.Sleep(50);
+                StandInArm.WaitForBytes(usb);
 
                 // The form's thread does not pump here, as while it closes the port.
                 Thread reader = new Thread(() => StandInArm.Raise(usb));

@@ -92,10 +92,18 @@ namespace Robot_arm_control.Tests
         public static void Receive(GUI form)
         {
             SerialPort usb = form.Get<SerialPort>("usb");
-            Until(() => usb.BytesToRead > 0);
-            Thread.Sleep(50);
+            WaitForBytes(usb);
             Raise(usb);
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Waits until bytes from the arm are at the port, and a little longer for the rest.
+        /// </summary>
+        public static void WaitForBytes(SerialPort usb)
+        {
+            Until(() => usb.BytesToRead > 0);
+            Thread.Sleep(50);
         }
 
         /// <summary>
